@@ -9,6 +9,7 @@ namespace SENOTECREATOR
     using System.Drawing;
     using System.IO;
     using System.Runtime.CompilerServices;
+    using System.Text;
     using System.Windows.Forms;
 
     [DesignerGenerated()]
@@ -483,6 +484,38 @@ namespace SENOTECREATOR
         private void T_TextChanged(object sender, System.EventArgs e)
         {
             this.tRem.Text = "Characters Left: " + Conversions.ToString(checked(240 - this.T.TextLength)) + " / 240";
+        }
+        /// <summary>
+        /// Asks where to save the note; Cancel writes nothing.
+        /// </summary>
+        private void Button1_Click(object sender, System.EventArgs e)
+        {
+            if (this.SFD.ShowDialog() == DialogResult.OK)
+            {
+                this.SaveNote(this.SFD.FileName);
+            }
+        }
+        /// <summary>
+        /// Joins the note's line breaks into spaces, encodes its UTF-8 bytes as quoted-printable,
+        /// as p1's BODY header declares, and writes p1, the body and p2 to the file through HT.
+        /// </summary>
+        internal void SaveNote(string fileName)
+        {
+            string note = this.T.Text.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ');
+            StringBuilder body = new StringBuilder();
+            foreach (byte b in Encoding.UTF8.GetBytes(note))
+            {
+                if (b >= (byte)' ' && b <= (byte)'~' && b != (byte)'=')
+                {
+                    body.Append((char)b);
+                }
+                else
+                {
+                    body.Append("=" + b.ToString("X2"));
+                }
+            }
+            this.HT.Text = this.p1.Text + body.ToString() + "\r\n" + this.p2.Text;
+            File.WriteAllText(fileName, this.HT.Text, new UTF8Encoding(false));
         }
         /// <summary>
         /// Clears T as well as TextBox1. T's TextChanged resets the label to 240 left, and clearing

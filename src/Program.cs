@@ -1,0 +1,15 @@
+namespace SENOTECREATOR
+{
+
+    using System;
+    using System.Windows.Forms;
+
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main()
+        {
+            Application.Run(new Form1());
+        }
+    }
+}
