@@ -551,7 +551,7 @@ namespace SENOTECREATOR
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         private void Button4_Click(object sender, System.EventArgs e)
         {
-            if ((Interaction.MsgBox("Are you sure want to exit? Your unsaved data will be lost...", (MsgBoxStyle.Critical | MsgBoxStyle.Question | MsgBoxStyle.YesNo), "Exit") == MsgBoxResult.Yes))
+            if (Interaction.MsgBox("Are you sure want to exit? Your unsaved data will be lost...", MsgBoxStyle.Critical | MsgBoxStyle.Question | MsgBoxStyle.YesNo, "Exit") == MsgBoxResult.Yes)
             {
                 ProjectData.EndApp();
             }
