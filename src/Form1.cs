@@ -483,7 +483,7 @@ namespace SENOTECREATOR
         /// </summary>
         private void T_TextChanged(object sender, System.EventArgs e)
         {
-            this.tRem.Text = "Characters Left: " + Conversions.ToString(checked(240 - this.T.TextLength)) + " / 240";
+            this.tRem.Text = "Characters Left: " + Conversions.ToString(this.T.MaxLength - this.T.TextLength) + " / 240";
         }
         /// <summary>
         /// Asks where to save the note; Cancel writes nothing.
