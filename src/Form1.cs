@@ -505,7 +505,7 @@ namespace SENOTECREATOR
             StringBuilder body = new StringBuilder();
             foreach (byte b in Encoding.UTF8.GetBytes(note))
             {
-                if (b >= (byte)' ' && b <= (byte)'~' && b != (byte)'=')
+                if (b >= ' ' && b <= '~' && b != '=')
                 {
                     body.Append((char)b);
                 }
